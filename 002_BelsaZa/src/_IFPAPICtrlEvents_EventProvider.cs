@@ -934,12 +934,74 @@ namespace BelsaZa
             }
         }
 
+        event _IFPAPICtrlEvents_FingerPrintStateEventHandler _IFPAPICtrlEvents_Event.FingerPrintState { add { add_FingerPrintState(value); } remove { remove_FingerPrintState(value); } }
+
+        event _IFPAPICtrlEvents_FeatureCallbackEventHandler _IFPAPICtrlEvents_Event.FeatureCallback { add { add_FeatureCallback(value); } remove { remove_FeatureCallback(value); } }
+
+        event _IFPAPICtrlEvents_TemplateCallbackEventHandler _IFPAPICtrlEvents_Event.TemplateCallback { add { add_TemplateCallback(value); } remove { remove_TemplateCallback(value); } }
+
+        event _IFPAPICtrlEvents_FingerPrintStateOfBae64EventHandler _IFPAPICtrlEvents_Event.FingerPrintStateOfBae64 { add { add_FingerPrintStateOfBae64(value); } remove { remove_FingerPrintStateOfBae64(value); } }
+
+        event _IFPAPICtrlEvents_FeatureCallbackOfBae64EventHandler _IFPAPICtrlEvents_Event.FeatureCallbackOfBae64 { add { add_FeatureCallbackOfBae64(value); } remove { remove_FeatureCallbackOfBae64(value); } }
+
+        event _IFPAPICtrlEvents_TemplateCallbackOfBae64EventHandler _IFPAPICtrlEvents_Event.TemplateCallbackOfBae64 { add { add_TemplateCallbackOfBae64(value); } remove { remove_TemplateCallbackOfBae64(value); } }
+
+        event _IFPAPICtrlEvents_TemplateComboCallBackEventHandler _IFPAPICtrlEvents_Event.TemplateComboCallBack { add { add_TemplateComboCallBack(value); } remove { remove_TemplateComboCallBack(value); } }
+
+        event _IFPAPICtrlEvents_FingerPrintStateOfHexEventHandler _IFPAPICtrlEvents_Event.FingerPrintStateOfHex { add { add_FingerPrintStateOfHex(value); } remove { remove_FingerPrintStateOfHex(value); } }
+
+        event _IFPAPICtrlEvents_FeatureCallbackOfHexEventHandler _IFPAPICtrlEvents_Event.FeatureCallbackOfHex { add { add_FeatureCallbackOfHex(value); } remove { remove_FeatureCallbackOfHex(value); } }
+
+        event _IFPAPICtrlEvents_TemplateCallbackOfHexEventHandler _IFPAPICtrlEvents_Event.TemplateCallbackOfHex { add { add_TemplateCallbackOfHex(value); } remove { remove_TemplateCallbackOfHex(value); } }
+
+        event _IFPAPICtrlEvents_OnImageErrorEventHandler _IFPAPICtrlEvents_Event.OnImageError { add { add_OnImageError(value); } remove { remove_OnImageError(value); } }
+
         public _IFPAPICtrlEvents_EventProvider(object eventSource)
         {
             // The cast queries the COM object for IConnectionPointContainer and throws
             // InvalidCastException if it lacks that interface. No connection is made until the
             // first add.
             m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(eventSource));
+        }
+
+        /// <summary>
+        /// Unadvises every sink still in the list and releases the connection point. As a
+        /// finalizer it lets no exception out, so a failed Unadvise or release ends the cleanup.
+        /// </summary>
+        ~_IFPAPICtrlEvents_EventProvider()
+        {
+            bool lockTaken = false;
+            try
+            {
+                Monitor.Enter(this, ref lockTaken);
+                if ((m_ConnectionPoint == null))
+                {
+                    return;
+                }
+                int count = m_aEventSinkHelpers.Count;
+                int index = 0;
+                if ((0 < count))
+                {
+                    do
+                    {
+                        _IFPAPICtrlEvents_SinkHelper sinkHelper = ((_IFPAPICtrlEvents_SinkHelper)(m_aEventSinkHelpers[index]));
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                        index++;
+                    }
+                    while ((index < count));
+                }
+                Marshal.ReleaseComObject(m_ConnectionPoint);
+            }
+            catch (Exception)
+            {
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    Monitor.Exit(this);
+                }
+            }
         }
 
         public void Dispose()
