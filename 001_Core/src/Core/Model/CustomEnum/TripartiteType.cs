@@ -1,5 +1,3 @@
-using Core.Model.CustomEnum;
-
 namespace Core.Model.CustomEnum
 {
     //第三方接入的类型
