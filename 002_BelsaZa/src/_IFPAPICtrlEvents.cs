@@ -6,8 +6,8 @@ namespace BelsaZa
 
 
     /// <summary>
-    /// The control's event (source) interface. Its IID is the one Init builds byte by byte; the
-    /// control makes these calls on every sink advised on that connection point.
+    /// The control's event (source) interface. Init asks the control for the connection point of
+    /// this IID, and the control makes these calls on every sink advised on it.
     /// </summary>
     [ComImport]
     [Guid("7BEA5C9C-EC92-4FD7-8DB0-F20780E8499C")]

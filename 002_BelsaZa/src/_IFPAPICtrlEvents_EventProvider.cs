@@ -36,30 +36,12 @@ namespace BelsaZa
         /// </summary>
         private void Init()
         {
-            IConnectionPoint connectionPoint = null;
             // IID of the event interface the sink implements. FindConnectionPoint fails if the
             // component offers no connection point for it.
-            Guid guid = new Guid(new byte[] {
-                156,
-                92,
-                234,
-                123,
-                146,
-                236,
-                215,
-                79,
-                141,
-                176,
-                242,
-                7,
-                128,
-                232,
-                73,
-                156});
+            Guid guid = typeof(_IFPAPICtrlEvents).GUID;
             // If this throws, m_ConnectionPoint stays null and no list is created, so the next add
             // retries Init.
-            m_ConnectionPointContainer.FindConnectionPoint(ref guid, out connectionPoint);
-            m_ConnectionPoint = connectionPoint;
+            m_ConnectionPointContainer.FindConnectionPoint(ref guid, out m_ConnectionPoint);
             // A fresh list fits here because the previous one was discarded along with the old
             // connection point.
             m_aEventSinkHelpers = new ArrayList();
@@ -83,11 +65,9 @@ namespace BelsaZa
                     Init();
                 }
                 _IFPAPICtrlEvents_SinkHelper sinkHelper = new _IFPAPICtrlEvents_SinkHelper();
-                int cookie = 0;
                 // Advise comes before the list add. If it throws, nothing is recorded and no
                 // cookie exists to unadvise.
-                m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 // The delegate is set only after Advise returns. An event fired in between reaches
                 // a sink whose delegate is still null and is dropped.
                 sinkHelper.m_FingerPrintStateDelegate = handler;
@@ -180,9 +160,7 @@ namespace BelsaZa
                     Init();
                 }
                 _IFPAPICtrlEvents_SinkHelper sinkHelper = new _IFPAPICtrlEvents_SinkHelper();
-                int cookie = 0;
-                m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_FeatureCallbackDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -259,9 +237,7 @@ namespace BelsaZa
                     Init();
                 }
                 _IFPAPICtrlEvents_SinkHelper sinkHelper = new _IFPAPICtrlEvents_SinkHelper();
-                int cookie = 0;
-                m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_TemplateCallbackDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -335,9 +311,7 @@ namespace BelsaZa
                     Init();
                 }
                 _IFPAPICtrlEvents_SinkHelper sinkHelper = new _IFPAPICtrlEvents_SinkHelper();
-                int cookie = 0;
-                m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_FingerPrintStateOfBae64Delegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -412,9 +386,7 @@ namespace BelsaZa
                     Init();
                 }
                 _IFPAPICtrlEvents_SinkHelper sinkHelper = new _IFPAPICtrlEvents_SinkHelper();
-                int cookie = 0;
-                m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_FeatureCallbackOfBae64Delegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -489,9 +461,7 @@ namespace BelsaZa
                     Init();
                 }
                 _IFPAPICtrlEvents_SinkHelper sinkHelper = new _IFPAPICtrlEvents_SinkHelper();
-                int cookie = 0;
-                m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_TemplateCallbackOfBae64Delegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -566,9 +536,7 @@ namespace BelsaZa
                     Init();
                 }
                 _IFPAPICtrlEvents_SinkHelper sinkHelper = new _IFPAPICtrlEvents_SinkHelper();
-                int cookie = 0;
-                m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_TemplateComboCallBackDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -643,9 +611,7 @@ namespace BelsaZa
                     Init();
                 }
                 _IFPAPICtrlEvents_SinkHelper sinkHelper = new _IFPAPICtrlEvents_SinkHelper();
-                int cookie = 0;
-                m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_FingerPrintStateOfHexDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -719,9 +685,7 @@ namespace BelsaZa
                     Init();
                 }
                 _IFPAPICtrlEvents_SinkHelper sinkHelper = new _IFPAPICtrlEvents_SinkHelper();
-                int cookie = 0;
-                m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_FeatureCallbackOfHexDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -795,9 +759,7 @@ namespace BelsaZa
                     Init();
                 }
                 _IFPAPICtrlEvents_SinkHelper sinkHelper = new _IFPAPICtrlEvents_SinkHelper();
-                int cookie = 0;
-                m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_TemplateCallbackOfHexDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -871,9 +833,7 @@ namespace BelsaZa
                     Init();
                 }
                 _IFPAPICtrlEvents_SinkHelper sinkHelper = new _IFPAPICtrlEvents_SinkHelper();
-                int cookie = 0;
-                m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_OnImageErrorDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -961,7 +921,7 @@ namespace BelsaZa
             // The cast queries the COM object for IConnectionPointContainer and throws
             // InvalidCastException if it lacks that interface. No connection is made until the
             // first add.
-            m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(eventSource));
+            m_ConnectionPointContainer = (IConnectionPointContainer)eventSource;
         }
 
         /// <summary>
